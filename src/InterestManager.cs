@@ -10,12 +10,12 @@ public class InterestManager : MonoBehaviour
     public GameObject interestImageComponent;
     public GameObject interestBioComponent;
     void Start() {
-        Image Sprite = interestImageComponent.GetComponent<Image>();
-        Text BioSprite = interestBioComponent.GetComponent<Text>();
+        Image interestImage = interestImageComponent.GetComponent<Image>();
+        Text interestBio = interestBioComponent.GetComponent<Text>();
         InterestFactory interestFactory = new InterestFactory();
         interest = interestFactory.getRandomInterest();
-        Sprite.sprite = Resources.Load<Sprite>(interest.ImagePath);
-        BioSprite.text = interest.Bio;
+        interestImage.sprite = Resources.Load<Sprite>(interest.ImagePath);
+        interestBio.text = interest.Bio;
     }
 
 }
